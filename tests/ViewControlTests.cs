@@ -8,24 +8,16 @@ using Xunit;
 
 public class ViewControlTests
 {
-  class Doc : IDocumentObject
-  {
-    private readonly string _text;
-    public Doc(string text) { _text = text; }
-    public event EventHandler<DocumentObjectChangedEventArgs> Changed;
-    public void Raise() { Changed?.Invoke(this, new DocumentObjectChangedEventArgs()); }
-    public override string ToString() { return _text; }
-  }
-
-  class OtherDoc : IDocumentObject
+  class OtherDocument : IDocumentObject
   {
     public event EventHandler<DocumentObjectChangedEventArgs> Changed { add { } remove { } }
   }
 
-  class TestControl : ViewControlGeneric<Doc>
+  class TestControl : ViewControlGeneric<TextDocument>
   {
     public int Updates;
     public int LastThread;
+
     protected override void UpdateControls()
     {
       Updates++;
@@ -33,51 +25,49 @@ public class ViewControlTests
     }
   }
 
+  private readonly TestControl _control = new TestControl();
+  private readonly TextDocument _document = new TextDocument { Text = "first" };
+
+  public ViewControlTests()
+  {
+    _control.SetDocumentObject(_document);
+  }
+
   [Fact]
   public void ShowsDocumentOfItsType()
   {
-    var control = new TestControl();
-    var doc = new Doc("first");
-    control.SetDocumentObject(doc);
-    Assert.Same(doc, control.DocumentObject);
-    Assert.Equal("first", control.Name);
-    Assert.Equal(1, control.Updates);
+    Assert.Same(_document, _control.DocumentObject);
+    Assert.Equal("first", _control.Name);
+    Assert.Equal(1, _control.Updates);
   }
 
   [Fact]
   public void OtherTypeOrNullEmptiesAndDetaches()
   {
-    var control = new TestControl();
-    var doc = new Doc("first");
-    control.SetDocumentObject(doc);
-    control.SetDocumentObject(new OtherDoc());
-    Assert.Null(control.DocumentObject);
-    Assert.Equal("first", control.Name);
-    Assert.Equal(2, control.Updates);
-    control.SetDocumentObject(null);
-    Assert.Null(control.DocumentObject);
-    Assert.Equal(3, control.Updates);
-    doc.Raise();
-    Assert.Equal(3, control.Updates);
+    _control.SetDocumentObject(new OtherDocument());
+    Assert.Null(_control.DocumentObject);
+    Assert.Equal("first", _control.Name);
+    Assert.Equal(2, _control.Updates);
+    _control.SetDocumentObject(null);
+    Assert.Equal(3, _control.Updates);
+    _document.Edit("edited");
+    Assert.Equal(3, _control.Updates);
   }
 
   [Fact]
   public void RefreshesOnChangeOnOwnThread()
   {
-    var control = new TestControl();
-    var doc = new Doc("first");
-    control.SetDocumentObject(doc);
-    doc.Raise();
-    Assert.Equal(2, control.Updates);
-    control.CreateControl();
-    var worker = new Thread(doc.Raise) { IsBackground = true };
+    _document.Edit("edited");
+    Assert.Equal(2, _control.Updates);
+    _control.CreateControl();
+    var worker = new Thread(() => _document.Edit("again")) { IsBackground = true };
     worker.Start();
     var deadline = DateTime.Now.AddSeconds(10);
     while (worker.IsAlive && DateTime.Now < deadline)
     {
       Application.DoEvents();
     }
-    Assert.Equal(3, control.Updates);
-    Assert.Equal(Thread.CurrentThread.ManagedThreadId, control.LastThread);
+    Assert.Equal(3, _control.Updates);
+    Assert.Equal(Thread.CurrentThread.ManagedThreadId, _control.LastThread);
   }
 }
