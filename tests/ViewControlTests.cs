@@ -1,19 +1,16 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using Draveno.Cyrovel.Websbor.OfflineApplication.Business.Model;
-using Draveno.Cyrovel.Websbor.OfflineApplication.Model;
 using Draveno.Cyrovel.Websbor.OfflineApplication.UI.ViewControls;
 using Xunit;
 
 public class ViewControlTests
 {
-  class OtherDocument : IDocumentObject
+  class SubDocument : TextDocument
   {
-    public event EventHandler<DocumentObjectChangedEventArgs> Changed { add { } remove { } }
   }
 
-  class TestControl : ViewControlGeneric<TextDocument>
+  class TestControl : ViewControlGeneric<SubDocument>
   {
     public int Updates;
     public int LastThread;
@@ -26,7 +23,7 @@ public class ViewControlTests
   }
 
   private readonly TestControl _control = new TestControl();
-  private readonly TextDocument _document = new TextDocument { Text = "first" };
+  private readonly SubDocument _document = new SubDocument { Text = "first" };
 
   public ViewControlTests()
   {
@@ -44,7 +41,7 @@ public class ViewControlTests
   [Fact]
   public void OtherTypeOrNullEmptiesAndDetaches()
   {
-    _control.SetDocumentObject(new OtherDocument());
+    _control.SetDocumentObject(new TextDocument());
     Assert.Null(_control.DocumentObject);
     Assert.Equal("first", _control.Name);
     Assert.Equal(2, _control.Updates);
