@@ -67,6 +67,18 @@ namespace Draveno.Cyrovel.Websbor.OfflineApplication.UI.ViewControls
     }
 
     /// <summary>
+    /// Detaches from the document.
+    /// </summary>
+    protected override void Dispose(bool disposing)
+    {
+      if (disposing && _documentObject != null)
+      {
+        _documentObject.Changed -= DocumentObject_Changed;
+      }
+      base.Dispose(disposing);
+    }
+
+    /// <summary>
     /// Обработчик события изменения набора данных.
     /// </summary>
     private void DocumentObject_Changed(object sender, DocumentObjectChangedEventArgs e)

@@ -66,5 +66,8 @@ public class ViewControlTests
     }
     Assert.Equal(3, _control.Updates);
     Assert.Equal(Thread.CurrentThread.ManagedThreadId, _control.LastThread);
+    _control.Dispose();
+    _document.Edit("");
+    Assert.Equal(3, _control.Updates);
   }
 }
